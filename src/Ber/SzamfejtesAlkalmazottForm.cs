@@ -3,16 +3,7 @@ using log4net;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Data.Entity;
-using Lorlevia.Admin;
-using Lorlevia.Filkom;
-using Lorlevia.Admin.Funkciok;
-using Lorlevia.Admin.NAV;
-using Ber.NAV65;
-using Lorlevia.Defaults.Util;
-using Lorlevia.Filkom.NAV;
 using System.Xml.Serialization;
-using Lorlevia.Filkom.NAV65;
-using Ber.Filkom;
 using System.Timers;
 
 namespace Ber

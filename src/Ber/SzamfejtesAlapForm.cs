@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Ber
+{
+    public partial class SzamfejtesAlapForm : Form
+    {
+    }
+}
