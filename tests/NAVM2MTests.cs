@@ -1,5 +1,4 @@
 using System;
-using Ber;
 using NAVM2MCmd;
 using NAVM2MCmdCommon;
 using NAVM2MCmdDocument;
