@@ -51,30 +51,30 @@ namespace Ber
 
             // Built-in defaults for the current payroll year; the service list can later overwrite
             // them. Add throws if the same name is registered twice for one year.
-            Idei("01", "4.0");
-            Idei("08", "5.0");
-            Idei("08INT", "1.0");
-            Idei("58", "6.0");
-            Idei("NY", "49.0");
+            Idei(N_01, "4.0");
+            Idei(N_08, "5.0");
+            Idei(N_08_INT, "1.0");
+            Idei(N_58, "6.0");
+            Idei(N_NY, "49.0");
 
             // These forms also get a previous-year default, so a lookup for the previous year
             // finds a version without the service.
-            Idei("T1041", "4.0");
-            Tavalyi("T1041", "4.0");
+            Idei(N_41, "4.0");
+            Tavalyi(N_41, "4.0");
 
-            Idei("T1042E", "2.0");
-            Tavalyi("T1042E", "2.0");
+            Idei(N_42E, "2.0");
+            Tavalyi(N_42E, "2.0");
 
-            Idei("T1044D", "1.0");
-            Tavalyi("T1044D", "1.0");
+            Idei(N_44D, "1.0");
+            Tavalyi(N_44D, "1.0");
 
-            Idei("KIVA", "2.0");
-            Idei("VHJOV", "7.0");
-            Idei("BEVTERVK", "9.0");
+            Idei(N_KIVA, "2.0");
+            Idei(N_VHJOV, "7.0");
+            Idei(N_BEVTERVK, "9.0");
 
-            Idei("53", "1.0");
-            Idei("K71", "1.0");
-            Idei("K91", "1.0");
+            Idei(N_53, "1.0");
+            Idei(N_K71, "1.0");
+            Idei(N_K91, "1.0");
 
         }
 
