@@ -95,7 +95,6 @@ namespace NAVM2MCmd
 		{
 			NAVM2MStatusz s = Konvertal(elem);
 
-			string retval = "Nem ismert";
 			if (s.documentStatus == NAVM2MCmdDocument.DocumentStatus.SUBMITTED)
 			{
 				return "Elfogadva";
@@ -126,7 +125,7 @@ namespace NAVM2MCmd
 			}
 			else
 			{
-				return retval;
+				return "Nem ismert";
 			}
 		}
 
@@ -161,13 +160,9 @@ namespace NAVM2MCmd
 			Adatbazis.DB.SaveDB(true, true, false);
 		}
 
-		/// <summary>
-		/// Compares the raw stored code with 5 rather than an enum member, so it depends on the
-		/// enum's numeric values staying the same.
-		/// </summary>
 		public static bool Elfogadott(NAVM2MDokumentum elem)
 		{
-			if (elem.DokumentumStatusz==5)
+			if (elem.DokumentumStatusz == (int)NAVM2MCmdDocument.DocumentStatus.SUBMITTED)
 				return true;
 			return false;
 		}
